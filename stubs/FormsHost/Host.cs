@@ -31,7 +31,7 @@ namespace FormsHost {
             Init();
             if(args[0] == "tallalin")
                 new StoreServer().Start(Search.ServiceAddress);
-            Show(args[0] == "tallalin" ? new tallalin.App() : (Application)new talbevio_app.App());
+            Show(args[0] == "tallalin" ? new tallalin.App() : new talbevio_app.App());
             Console.ReadLine();
         }
 
